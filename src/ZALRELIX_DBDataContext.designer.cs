@@ -10,6 +10,94 @@ namespace ZALRELIX
 	using System.ComponentModel;
 	using System;
 
+	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="GARSANOR")]
+	public partial class DataClassesDataContext : System.Data.Linq.DataContext
+	{
+		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
+		
+		public DataClassesDataContext() : 
+				base(global::System.Configuration.ConfigurationManager.ConnectionStrings["GARSANORConnectionString"].ConnectionString, mappingSource)
+		{
+		}
+		
+		public DataClassesDataContext(string connection) : 
+				base(connection, mappingSource)
+		{
+		}
+		
+		public System.Data.Linq.Table<Owner> Owners
+		{
+			get
+			{
+				return this.GetTable<Owner>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Boat> Boats
+		{
+			get
+			{
+				return this.GetTable<Boat>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Agency> Agencies
+		{
+			get
+			{
+				return this.GetTable<Agency>();
+			}
+		}
+		
+		public System.Data.Linq.Table<BoatManufacturer> BoatManufacturers
+		{
+			get
+			{
+				return this.GetTable<BoatManufacturer>();
+			}
+		}
+		
+		public System.Data.Linq.Table<CategoryType> CategoryTypes
+		{
+			get
+			{
+				return this.GetTable<CategoryType>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Employee> Employees
+		{
+			get
+			{
+				return this.GetTable<Employee>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Examinor> Examinors
+		{
+			get
+			{
+				return this.GetTable<Examinor>();
+			}
+		}
+		
+		public System.Data.Linq.Table<RegistrationNumber> RegistrationNumbers
+		{
+			get
+			{
+				return this.GetTable<RegistrationNumber>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Surveyor> Surveyors
+		{
+			get
+			{
+				return this.GetTable<Surveyor>();
+			}
+		}
+	}
+	
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.RegistrationType")]
 	public class RegistrationType : INotifyPropertyChanging, INotifyPropertyChanged
 	{

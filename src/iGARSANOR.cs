@@ -31,7 +31,7 @@ public class iGARSANOR
         }
     }
 
-    private static string ServerMachineName = "SASCASERVER-PC";
+    private static string ServerMachineName = System.Configuration.ConfigurationManager.AppSettings["ServerMachineName"] ?? "SASCASERVER-PC";
 
     private static string getMachineName { get { return Environment.MachineName; } }
 
@@ -199,7 +199,7 @@ public class iGARSANOR
             get
             {
                 System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
-                System.Net.NetworkInformation.PingReply pingReply = ping.Send("8.8.8.8", 2000);
+                System.Net.NetworkInformation.PingReply pingReply = ping.Send(System.Configuration.ConfigurationManager.AppSettings["PingAddress"] ?? "8.8.8.8", 2000);
                 if (pingReply.Status != System.Net.NetworkInformation.IPStatus.Success | pingReply.Status == System.Net.NetworkInformation.IPStatus.TimedOut) return false;
                 else return true;
             }
@@ -381,12 +381,10 @@ public class iGARSANOR
 
     public class Email
     {
-        public static void useOutlook()
+        public static void useOutlook(string path)
         {
             Task.Factory.StartNew(() =>
             {
-                string path = string.Empty;
-
                 Microsoft.Office.Interop.Outlook.Application outlook = new Microsoft.Office.Interop.Outlook.Application();
 
                 Microsoft.Office.Interop.Outlook.MailItem mailItem = outlook.CreateItem(Microsoft.Office.Interop.Outlook.OlItemType.olMailItem);
@@ -427,7 +425,7 @@ public class iGARSANOR
                 m.Body = ticket.ErrorFault;
 
                 // Send it...         
-                System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient("mail.vendor.example", 465);
+                System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient(System.Configuration.ConfigurationManager.AppSettings["SmtpHost"] ?? "mail.vendor.example", 465);
 
                 smtpClient.Credentials = new System.Net.NetworkCredential("support@vendor.example", "YOUR_SMTP_PASSWORD");
 

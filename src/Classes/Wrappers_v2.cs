@@ -11,7 +11,7 @@ namespace ZALRELIX.Classes
     /// Creates the database from the LINQ to SQL mapping when it does not exist. Rethrowing with
     /// throw ex resets the stack trace.
     /// </summary>
-    class SAS_Wrappers
+    public class SAS_Wrappers
     {
         public void Setup()
         {
@@ -180,12 +180,13 @@ namespace ZALRELIX.Classes
 
         public void Insert()
         {
+            // The cache is read before the row is saved, so a first fill from the database does
+            // not already hold the new surveyor when it is added.
+            var surveyors = ListOfObjects.Surveyors;
             DB.DataBase.Surveyors.InsertOnSubmit(_dbo);
             DB.DataBase.SubmitChanges(ConflictMode.FailOnFirstConflict);
 
-            // Reading ListOfObjects.Surveyors here can fill the cache from the database, which
-            // already holds the new row; Add then adds a second entry for the same surveyor.
-            ListOfObjects.Surveyors.Add(this);
+            surveyors.Add(this);
         }
 
         public void Update()
