@@ -96,6 +96,86 @@ namespace ZALRELIX
 				return this.GetTable<Surveyor>();
 			}
 		}
+		
+		public System.Data.Linq.Table<Buoyancy> Buoyancies
+		{
+			get
+			{
+				return this.GetTable<Buoyancy>();
+			}
+		}
+		
+		public System.Data.Linq.Table<CertificateOfCompetence> CertificateOfCompetences
+		{
+			get
+			{
+				return this.GetTable<CertificateOfCompetence>();
+			}
+		}
+		
+		public System.Data.Linq.Table<FileInfo> FileInfos
+		{
+			get
+			{
+				return this.GetTable<FileInfo>();
+			}
+		}
+		
+		public System.Data.Linq.Table<HullType> HullTypes
+		{
+			get
+			{
+				return this.GetTable<HullType>();
+			}
+		}
+		
+		public System.Data.Linq.Table<MotorManufacturer> MotorManufacturers
+		{
+			get
+			{
+				return this.GetTable<MotorManufacturer>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Ownership> Ownerships
+		{
+			get
+			{
+				return this.GetTable<Ownership>();
+			}
+		}
+		
+		public System.Data.Linq.Table<RegistrationType> RegistrationTypes
+		{
+			get
+			{
+				return this.GetTable<RegistrationType>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Skipper_RegistrationType> Skipper_RegistrationTypes
+		{
+			get
+			{
+				return this.GetTable<Skipper_RegistrationType>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Survey> Surveys
+		{
+			get
+			{
+				return this.GetTable<Survey>();
+			}
+		}
+		
+		public System.Data.Linq.Table<VesselType> VesselTypes
+		{
+			get
+			{
+				return this.GetTable<VesselType>();
+			}
+		}
 	}
 	
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.RegistrationType")]
