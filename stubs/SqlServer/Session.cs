@@ -206,9 +206,10 @@ class Session
         for (int i = 0; i < statements.Count && status == 0; i++)
         {
             long rows;
+            bool select = false;
             try
             {
-                rows = Statement(statements[i], parameters, reply);
+                rows = Statement(statements[i], parameters, reply, out select);
             }
             catch (Exception e) when (e is SqlError || e is SqliteException)
             {
@@ -219,7 +220,7 @@ class Session
                 status = Reply.ErrorBit;
             }
             bool more = rpc || (i < statements.Count - 1 && status == 0);
-            reply.Done(rpc ? (byte)0xFF : (byte)0xFD, status | (rows >= 0 ? Reply.Count : 0) | (more ? Reply.More : 0), Math.Max(rows, 0));
+            reply.Done(rpc ? (byte)0xFF : (byte)0xFD, status | (rows >= 0 ? Reply.Count : 0) | (more ? Reply.More : 0), Math.Max(rows, 0), select ? 0xC1 : 0);
         }
         if (statements.Count == 0) reply.Done(rpc ? (byte)0xFF : (byte)0xFD, rpc ? Reply.More : 0, 0);
         if (rpc)
@@ -230,8 +231,9 @@ class Session
     }
 
     /// <summary>Runs one statement; returns its row count, or -1 where SQL Server gives none.</summary>
-    long Statement(string statement, Dictionary<string, object> parameters, Reply reply)
+    long Statement(string statement, Dictionary<string, object> parameters, Reply reply, out bool select)
     {
+        select = false;
         string head = Regex.Replace(statement, @"\s+", " ").ToUpperInvariant();
         Match m;
         if (head.StartsWith("SET ") || head.StartsWith("ALTER DATABASE ")) return -1;
@@ -275,7 +277,8 @@ class Session
             if (!command.Parameters.Contains(p.Value) && parameters.TryGetValue(p.Value, out var value))
                 command.Parameters.AddWithValue(p.Value, TSql.ToSqlite(value));
         using var reader = command.ExecuteReader();
-        if (reader.FieldCount > 0) return ResultSet.Write(reader, reply);
+        select = reader.FieldCount > 0;
+        if (select) return ResultSet.Write(reader, reply);
         return Regex.IsMatch(head, @"^(INSERT|UPDATE|DELETE)\b") ? reader.RecordsAffected : -1;
     }
 

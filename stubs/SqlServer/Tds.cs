@@ -155,9 +155,10 @@ class Reply
 
     public const int More = 0x01, ErrorBit = 0x02, Count = 0x10;
 
-    public void Done(byte token, int status, long rows)
+    /// <summary>The client counts rows affected only where the command is not a SELECT (0xC1).</summary>
+    public void Done(byte token, int status, long rows, int command = 0)
     {
-        Byte(token); UShort(status); UShort(0xC1); Long(rows);
+        Byte(token); UShort(status); UShort(command); Long(rows);
     }
 
     public void Send(Stream stream, int packetSize)
