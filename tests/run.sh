@@ -5,7 +5,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 work=$(mktemp -d)
-export MONO_IOMAP=all SMTP_MAILDIR="$work/mail"
+export MONO_IOMAP=all SMTP_MAILDIR="$work/mail" XDG_CONFIG_HOME="$work/config"
 dotnet build stubs/SqlServer -v q -nologo
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll "$work/data" > "$work/sqlserver.log" 2>&1 &
 sql=$!
