@@ -1,7 +1,5 @@
 // Stand-in for SQL Server: one client connection, from PRELOGIN to the SQL it sends, run on SQLite.
-using System.Globalization;
 using System.Net.Sockets;
-using System.Text;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
 
@@ -115,7 +113,7 @@ class Session
     /// <summary>A pooled connection handed out again starts over: open work rolled back, its login database.</summary>
     void ResetConnection(Reply reply)
     {
-        if (connection.Transaction() ) Run("ROLLBACK");
+        if (connection.Transaction()) Run("ROLLBACK");
         if (database != loginDatabase)
         {
             reply.EnvDatabase(loginDatabase, database);
@@ -328,7 +326,7 @@ class Session
     }
 }
 
-static class ConnectionState
+static class SqliteConnectionExtensions
 {
     public static bool Transaction(this SqliteConnection connection) => connection != null && SQLitePCL.raw.sqlite3_get_autocommit(connection.Handle) == 0;
 }

@@ -1,6 +1,5 @@
 // Stand-in for SQL Server: the least translation of T-SQL into SQLite that the client's statements need.
 using System.Globalization;
-using System.Text;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
 
