@@ -124,6 +124,8 @@ class Session
 
     static string FileOf(string name) => Path.Combine(Program.DataFolder, name + ".db");
 
+    static SqlError NoDatabase(string name) => new SqlError(911, $"Database '{name}' does not exist. Make sure that the name is entered correctly.");
+
     static SqliteConnection Open(string file, bool readOnly = false)
     {
         var connection = new SqliteConnection($"Data Source={file};Pooling=False" + (readOnly ? ";Mode=ReadOnly" : ""));
@@ -138,7 +140,7 @@ class Session
     {
         bool master = name.Equals(Master, StringComparison.OrdinalIgnoreCase);
         if (!master && !File.Exists(FileOf(name)))
-            throw new SqlError(911, $"Database '{name}' does not exist. Make sure that the name is entered correctly.");
+            throw NoDatabase(name);
         connection?.Dispose();
         connection = Open(master ? ":memory:" : FileOf(name));
         database = master ? Master : name;
@@ -254,7 +256,7 @@ class Session
             string name = TSql.Name(Value(m.Groups[2].Value, parameters));
             string disk = HostPath(Value(m.Groups[3].Value, parameters));
             bool backup = m.Groups[1].Value.Equals("BACKUP", StringComparison.OrdinalIgnoreCase);
-            if (backup && !File.Exists(FileOf(name))) throw new SqlError(911, $"Database '{name}' does not exist. Make sure that the name is entered correctly.");
+            if (backup && !File.Exists(FileOf(name))) throw NoDatabase(name);
             if (backup ? !Directory.Exists(Path.GetDirectoryName(disk)) : !File.Exists(disk))
                 throw new SqlError(3201, $"Cannot open backup device '{disk}'. Operating system error 3(The system cannot find the path specified.).");
             using (var source = backup ? Open(FileOf(name), true) : Open(disk, true))
