@@ -21,7 +21,8 @@ namespace ZALRELIX
         public static int AddOwner(Owner owner)
         {
             DataBase.Owners.InsertOnSubmit(owner);
-            DataBase.SubmitChanges();
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.Owners.DeleteOnSubmit(owner); throw; }
 
             return owner.Owner_ID;
         }
@@ -55,19 +56,23 @@ namespace ZALRELIX
 
         /// <summary>
         /// Throws if the id is missing. Any foreign-key failure surfaces from SubmitChanges as
-        /// SqlException, and the pending delete stays queued on the shared context.
+        /// SqlException, and the refused delete is taken back off the shared context, as a refused
+        /// insert is in the Add methods, so later saves do not send it again.
         /// </summary>
         public static bool DeleteOwner(int id)
         {
-            DataBase.Owners.DeleteOnSubmit(DataBase.Owners.Single(order => order.Owner_ID == id));
-            DataBase.SubmitChanges();
+            var orderToDelete = DataBase.Owners.Single(order => order.Owner_ID == id);
+            DataBase.Owners.DeleteOnSubmit(orderToDelete);
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.Owners.InsertOnSubmit(orderToDelete); throw; }
             return true;
         }
         
         public static int AddBoat(Boat boat)
         {
             DataBase.Boats.InsertOnSubmit(boat);
-            DataBase.SubmitChanges();
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.Boats.DeleteOnSubmit(boat); throw; }
 
             return boat.Boat_ID;
         }
@@ -108,15 +113,18 @@ namespace ZALRELIX
 
         public static bool DeleteBoat(int id)
         {
-            DataBase.Boats.DeleteOnSubmit(DataBase.Boats.Single(order => order.Boat_ID == id));
-            DataBase.SubmitChanges();
+            var orderToDelete = DataBase.Boats.Single(order => order.Boat_ID == id);
+            DataBase.Boats.DeleteOnSubmit(orderToDelete);
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.Boats.InsertOnSubmit(orderToDelete); throw; }
             return true;
         }
 
         public static int AddAgency(Agency agency)
         {
             DataBase.Agencies.InsertOnSubmit(agency);
-            DataBase.SubmitChanges();
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.Agencies.DeleteOnSubmit(agency); throw; }
 
             return agency.Agency_ID;
         }
@@ -138,15 +146,18 @@ namespace ZALRELIX
 
         public static bool DeleteAgency(int id)
         {
-            DataBase.Agencies.DeleteOnSubmit(DataBase.Agencies.Single(order => order.Agency_ID == id));
-            DataBase.SubmitChanges();
+            var orderToDelete = DataBase.Agencies.Single(order => order.Agency_ID == id);
+            DataBase.Agencies.DeleteOnSubmit(orderToDelete);
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.Agencies.InsertOnSubmit(orderToDelete); throw; }
             return true;
         }
 
         public static int AddBoatManufacturer(BoatManufacturer boatmanufacturer)
         {
             DataBase.BoatManufacturers.InsertOnSubmit(boatmanufacturer);
-            DataBase.SubmitChanges();
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.BoatManufacturers.DeleteOnSubmit(boatmanufacturer); throw; }
 
             return boatmanufacturer.BoatManufacturer_ID;
         }
@@ -163,15 +174,18 @@ namespace ZALRELIX
 
         public static bool DeleteBoatManufacturer(int id)
         {
-            DataBase.BoatManufacturers.DeleteOnSubmit(DataBase.BoatManufacturers.Single(order => order.BoatManufacturer_ID == id));
-            DataBase.SubmitChanges();
+            var orderToDelete = DataBase.BoatManufacturers.Single(order => order.BoatManufacturer_ID == id);
+            DataBase.BoatManufacturers.DeleteOnSubmit(orderToDelete);
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.BoatManufacturers.InsertOnSubmit(orderToDelete); throw; }
             return true;
         }
 
         public static int AddCategoryType(CategoryType categorytype)
         {
             DataBase.CategoryTypes.InsertOnSubmit(categorytype);
-            DataBase.SubmitChanges();
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.CategoryTypes.DeleteOnSubmit(categorytype); throw; }
 
             return categorytype.Category_Type_ID;
         }
@@ -189,15 +203,18 @@ namespace ZALRELIX
 
         public static bool DeleteCategoryType(int id)
         {
-            DataBase.CategoryTypes.DeleteOnSubmit(DataBase.CategoryTypes.Single(order => order.Category_Type_ID == id));
-            DataBase.SubmitChanges();
+            var orderToDelete = DataBase.CategoryTypes.Single(order => order.Category_Type_ID == id);
+            DataBase.CategoryTypes.DeleteOnSubmit(orderToDelete);
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.CategoryTypes.InsertOnSubmit(orderToDelete); throw; }
             return true;
         }
 
         public static int AddEmployee(Employee employee)
         {
             DataBase.Employees.InsertOnSubmit(employee);
-            DataBase.SubmitChanges();
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.Employees.DeleteOnSubmit(employee); throw; }
 
             return employee.Employee_ID;
         }
@@ -222,15 +239,18 @@ namespace ZALRELIX
 
         public static bool DeleteEmployee(int id)
         {
-            DataBase.Employees.DeleteOnSubmit(DataBase.Employees.Single(order => order.Employee_ID == id));
-            DataBase.SubmitChanges();
+            var orderToDelete = DataBase.Employees.Single(order => order.Employee_ID == id);
+            DataBase.Employees.DeleteOnSubmit(orderToDelete);
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.Employees.InsertOnSubmit(orderToDelete); throw; }
             return true;
         }
 
         public static int AddExaminor(Examinor examinor)
         {
             DataBase.Examinors.InsertOnSubmit(examinor);
-            DataBase.SubmitChanges();
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.Examinors.DeleteOnSubmit(examinor); throw; }
 
             return examinor.Examinor_ID;
         }
@@ -255,8 +275,10 @@ namespace ZALRELIX
 
         public static bool DeleteExaminor(int id)
         {
-            DataBase.Examinors.DeleteOnSubmit(DataBase.Examinors.Single(order => order.Examinor_ID == id));
-            DataBase.SubmitChanges();
+            var orderToDelete = DataBase.Examinors.Single(order => order.Examinor_ID == id);
+            DataBase.Examinors.DeleteOnSubmit(orderToDelete);
+            try { DataBase.SubmitChanges(); }
+            catch { DataBase.Examinors.InsertOnSubmit(orderToDelete); throw; }
             return true;
         }
         

@@ -198,10 +198,12 @@ public class iGARSANOR
         {
             get
             {
-                System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
-                System.Net.NetworkInformation.PingReply pingReply = ping.Send(System.Configuration.ConfigurationManager.AppSettings["PingAddress"] ?? "8.8.8.8", 2000);
-                if (pingReply.Status != System.Net.NetworkInformation.IPStatus.Success | pingReply.Status == System.Net.NetworkInformation.IPStatus.TimedOut) return false;
-                else return true;
+                using (System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping())
+                {
+                    System.Net.NetworkInformation.PingReply pingReply = ping.Send(System.Configuration.ConfigurationManager.AppSettings["PingAddress"] ?? "8.8.8.8", 2000);
+                    if (pingReply.Status != System.Net.NetworkInformation.IPStatus.Success | pingReply.Status == System.Net.NetworkInformation.IPStatus.TimedOut) return false;
+                    else return true;
+                }
             }
         }
 
@@ -244,8 +246,9 @@ public class iGARSANOR
         /// <summary>
         /// Writes a full backup to databaseFolder named &lt;catalog&gt;-yyyy-MM-dd.bak, for example
         /// GARSANOR-2024-01-31.bak. The path is resolved by SQL Server on its own host, so the
-        /// folder must be reachable from there. Wait blocks the calling thread, and all errors,
-        /// which arrive wrapped in AggregateException, are swallowed.
+        /// folder must be reachable from there. WITH INIT overwrites a file of the same day, so it
+        /// holds one backup set, the latest, which Restore takes. Wait blocks the calling thread,
+        /// and a failure is rethrown with its cause as the inner exception.
         /// </summary>
         public static void Backup()
         {
@@ -262,7 +265,7 @@ public class iGARSANOR
                     {
                         // BACKUP accepts variables for both the database name and the disk, so
                         // neither value is concatenated into the SQL.
-                        string query = @"BACKUP DATABASE @database TO DISK=@path";
+                        string query = @"BACKUP DATABASE @database TO DISK=@path WITH INIT";
                         using (var command = new SqlCommand(query, connection))
                         {
                             command.Parameters.AddWithValue("@database", connectionStringBuilder.InitialCatalog);
@@ -273,15 +276,15 @@ public class iGARSANOR
                     }
                 }).Wait();
             }
-            catch
+            catch (AggregateException ex)
             {
+                throw new Exception("Backup Unsuccessful", ex.InnerException);
             }
         }
 
         /// <summary>
         /// Restores the chosen .bak over DatabaseName. The file path is sent to SQL Server, so it
-        /// must be readable by the server host. Errors are swallowed, so the user sees no message
-        /// on failure.
+        /// must be readable by the server host. A failure is shown to the user in a message box.
         /// </summary>
         public static void Restore()
         {
@@ -315,13 +318,18 @@ public class iGARSANOR
                                 var sqlqueryText = "RESTORE DATABASE [" + database + "] FROM DISK = @path WITH  FILE = 1,  NOUNLOAD,  STATS = 10";
                                 var sqlqueryCommand = new SqlCommand(sqlqueryText, connection);
                                 sqlqueryCommand.Parameters.AddWithValue("@path", dialog.FileName);
-                                sqlqueryCommand.ExecuteNonQuery();
-
-                                // This only runs when RESTORE succeeds. If RESTORE throws, the
-                                // database stays in single-user mode.
-                                var sqlMultiUser = "ALTER DATABASE [" + database + "] SET Multi_User";
-                                var multiusercommand = new SqlCommand(sqlMultiUser, connection);
-                                multiusercommand.ExecuteNonQuery();
+                                try
+                                {
+                                    sqlqueryCommand.ExecuteNonQuery();
+                                }
+                                finally
+                                {
+                                    // This runs whether or not RESTORE succeeds, so a failed restore
+                                    // does not leave the database in single-user mode.
+                                    var sqlMultiUser = "ALTER DATABASE [" + database + "] SET Multi_User";
+                                    var multiusercommand = new SqlCommand(sqlMultiUser, connection);
+                                    multiusercommand.ExecuteNonQuery();
+                                }
 
                                 // MessageBox is shown from the worker thread with no owner window,
                                 // while the UI thread is blocked in Wait.
@@ -331,8 +339,9 @@ public class iGARSANOR
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("Restore Unsuccessful: " + ex.GetBaseException().Message);
             }
         }
 
@@ -425,13 +434,13 @@ public class iGARSANOR
                 m.Body = ticket.ErrorFault;
 
                 // Send it...         
-                System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient(System.Configuration.ConfigurationManager.AppSettings["SmtpHost"] ?? "mail.vendor.example", 465);
+                System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient(System.Configuration.ConfigurationManager.AppSettings["SmtpHost"] ?? "mail.vendor.example", 587);
 
                 smtpClient.Credentials = new System.Net.NetworkCredential("support@vendor.example", "YOUR_SMTP_PASSWORD");
 
-                // SmtpClient with EnableSsl false uses plain SMTP on port 465. Setting it to true
-                // would use STARTTLS, not implicit TLS.
-                smtpClient.EnableSsl = false;
+                // SmtpClient has no implicit TLS: with EnableSsl it uses STARTTLS, which the
+                // submission port 587 takes, so the credentials and the message go encrypted.
+                smtpClient.EnableSsl = true;
 
                 smtpClient.Send(m);
             });

@@ -1,4 +1,5 @@
 // Stand-in for SQL Server: one client connection, from PRELOGIN to the SQL it sends, run on SQLite.
+using System.Collections.Concurrent;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
@@ -88,9 +89,10 @@ class Session
         {
             Use(name);
         }
-        catch (SqlError)
+        catch (SqlError e)
         {
-            Program.Log(id, "login refused: no database " + name);
+            Program.Log(id, "login refused: " + e.Message);
+            if (e.Number != 911) reply.Error(e.Number, 14, e.Message);
             reply.Error(4060, 11, $"Cannot open database \"{name}\" requested by the login. The login failed.");
             reply.Error(18456, 14, "Login failed for user 'sa'.");
             reply.Done(0xFD, Reply.ErrorBit, 0);
@@ -126,7 +128,10 @@ class Session
 
     static SqlError NoDatabase(string name) => new SqlError(911, $"Database '{name}' does not exist. Make sure that the name is entered correctly.");
 
-    static SqliteConnection Open(string file, bool readOnly = false)
+    /// <summary>The databases set to SINGLE_USER, each with the session that set it, the one let in.</summary>
+    static readonly ConcurrentDictionary<string, int> singleUser = new(StringComparer.OrdinalIgnoreCase);
+
+    public static SqliteConnection Open(string file, bool readOnly = false)
     {
         var connection = new SqliteConnection($"Data Source={file};Pooling=False" + (readOnly ? ";Mode=ReadOnly" : ""));
         connection.Open();
@@ -141,6 +146,8 @@ class Session
         bool master = name.Equals(Master, StringComparison.OrdinalIgnoreCase);
         if (!master && !File.Exists(FileOf(name)))
             throw NoDatabase(name);
+        if (singleUser.TryGetValue(name, out int user) && user != id)
+            throw new SqlError(924, $"Database '{name}' is already open and can only have one user at a time.");
         connection?.Dispose();
         connection = Open(master ? ":memory:" : FileOf(name));
         database = master ? Master : name;
@@ -236,6 +243,13 @@ class Session
         select = false;
         string head = Regex.Replace(statement, @"\s+", " ").ToUpperInvariant();
         Match m;
+        if ((m = Regex.Match(head, @"^ALTER DATABASE (\S+) SET (SINGLE|MULTI)_USER\b")).Success)
+        {
+            string name = TSql.Name(m.Groups[1].Value);
+            if (m.Groups[2].Value == "SINGLE") singleUser[name] = id;
+            else singleUser.TryRemove(name, out _);
+            return -1;
+        }
         if (head.StartsWith("SET ") || head.StartsWith("ALTER DATABASE ")) return -1;
         if ((m = Regex.Match(statement, @"^USE\s+(\S+)\s*$", RegexOptions.IgnoreCase)).Success)
         {
@@ -251,7 +265,7 @@ class Session
             Open(FileOf(name)).Dispose();
             return -1;
         }
-        if ((m = Regex.Match(statement, @"^(BACKUP|RESTORE)\s+DATABASE\s+(\S+)\s+(?:TO|FROM)\s+DISK\s*=\s*(\S+)", RegexOptions.IgnoreCase)).Success)
+        if ((m = Regex.Match(statement, @"^(BACKUP|RESTORE)\s+DATABASE\s+(\S+)\s+(?:TO|FROM)\s+DISK\s*=\s*(\S+)(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline)).Success)
         {
             string name = TSql.Name(Value(m.Groups[2].Value, parameters));
             string disk = HostPath(Value(m.Groups[3].Value, parameters));
@@ -259,9 +273,17 @@ class Session
             if (backup && !File.Exists(FileOf(name))) throw NoDatabase(name);
             if (backup ? !Directory.Exists(Path.GetDirectoryName(disk)) : !File.Exists(disk))
                 throw new SqlError(3201, $"Cannot open backup device '{disk}'. Operating system error 3(The system cannot find the path specified.).");
-            using (var source = backup ? Open(FileOf(name), true) : Open(disk, true))
-            using (var target = Open(backup ? disk : FileOf(name)))
-                source.BackupDatabase(target);
+            string options = m.Groups[4].Value;
+            if (backup)
+                using (var source = Open(FileOf(name), true))
+                    BackupFile.Write(source, disk, Regex.IsMatch(options, @"\b(INIT|FORMAT)\b", RegexOptions.IgnoreCase));
+            else
+            {
+                var file = Regex.Match(options, @"\bFILE\s*=\s*(\d+)", RegexOptions.IgnoreCase);
+                byte[] set = BackupFile.Set(disk, file.Success ? int.Parse(file.Groups[1].Value) : 1);
+                using (var target = Open(FileOf(name)))
+                    BackupFile.Restore(set, target);
+            }
             Program.Log(id, (backup ? "backed up " + name + " to " : "restored " + name + " from ") + disk);
             return -1;
         }

@@ -40,8 +40,8 @@ namespace ZALRELIX.Tests
             int id = DB.AddOwner(owner);
             Assert.Equal(547, Assert.Throws<SqlException>(() => DB.DeleteOwner(id)).Number);
             using (var db = Database.Fresh()) Assert.True(db.Owners.Any(o => o.Owner_ID == id));
-            // The refused delete stays queued on the shared context; take it back for the next test.
-            DB.DataBase.Owners.InsertOnSubmit(owner);
+            // The refused delete is not sent again by the next save.
+            Assert.True(DB.AddAgency(new Agency { Code = "AFT" }) > 0);
         }
 
         [Fact]
@@ -128,7 +128,8 @@ namespace ZALRELIX.Tests
         {
             var category = new CategoryType { Code = "ABC" };
             Assert.Equal(8152, Assert.Throws<SqlException>(() => DB.AddCategoryType(category)).Number);
-            DB.DataBase.CategoryTypes.DeleteOnSubmit(category);
+            // The refused insert is not sent again by the next save.
+            Assert.True(DB.AddCategoryType(new CategoryType { Code = "AB" }) > 0);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -59,29 +60,57 @@ namespace ZALRELIX.Tests
         }
 
         [Fact]
+        public void BackupThatTheServerCannotWriteThrows()
+        {
+            Assert.True(iGARSANOR.Check.foldersAvailable);
+            Directory.Delete(iGARSANOR.Folder.databaseFolder, true);
+            try { Assert.Equal(3201, Assert.IsType<SqlException>(Assert.Throws<Exception>(iGARSANOR.Database.Backup).InnerException).Number); }
+            finally { Assert.True(iGARSANOR.Check.foldersAvailable); }
+        }
+
+        /// <summary>Picks the file in the restore dialog as a user would; the task ends once the message box is answered.</summary>
+        static Task RestoreFrom(string typed)
+        {
+            var restore = Task.Factory.StartNew(iGARSANOR.Database.Restore, TaskCreationOptions.LongRunning);
+            string dialog = Xdo("search --sync --onlyvisible --name \"Select a database backup to Restore\"");
+            Assert.NotEqual("", dialog);
+            Xdo($"windowfocus --sync {dialog.Split('\n')[0]} type --delay 5 \"{typed}\"");
+            Xdo("key Return");
+            Assert.False(restore.Wait(3000), "Restore returned before its message box was answered");
+            Xdo("key Return");
+            return restore;
+        }
+
+        [Fact]
         public void RestorePutsTheChosenBackupsDataBack()
         {
             Assert.True(iGARSANOR.Check.foldersAvailable);
             int kept = DB.AddOwner(new Owner { Name = "In the backup" });
             iGARSANOR.Database.Backup();
+            // A second backup on the same day is the one restored.
+            int later = DB.AddOwner(new Owner { Name = "In the later backup" });
+            iGARSANOR.Database.Backup();
             int dropped = DB.AddOwner(new Owner { Name = "After the backup" });
 
-            var restore = Task.Factory.StartNew(iGARSANOR.Database.Restore, TaskCreationOptions.LongRunning);
-            string dialog = Xdo("search --sync --onlyvisible --name \"Select a database backup to Restore\"");
-            Assert.NotEqual("", dialog);
-            Xdo($"windowfocus --sync {dialog.Split('\n')[0]} type --delay 5 \"{Backup.Replace('\\', '/').Substring(1)}\"");
-            Xdo("key Return");
-            Assert.False(restore.Wait(3000), "Restore returned before its message box was answered");
-            Xdo("key Return");
-            Assert.True(restore.Wait(30000));
+            Assert.True(RestoreFrom(Backup.Replace('\\', '/').Substring(1)).Wait(30000));
 
             using (var db = Database.Fresh())
             {
                 Assert.True(db.Owners.Any(o => o.Owner_ID == kept));
+                Assert.True(db.Owners.Any(o => o.Owner_ID == later));
                 Assert.False(db.Owners.Any(o => o.Owner_ID == dropped));
             }
         }
-    
+
+        [Fact]
+        public void RestoreOfAFileThatIsNoBackupShowsItsErrorAndLeavesTheDatabaseOpen()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "not a backup");
+            Assert.True(RestoreFrom(file).Wait(30000));
+            // A new client, not one from the pool, is let in: the database is not left in single-user mode.
+            using (var other = new SqlConnection(Database.ConnectionString("GARSANOR") + ";Pooling=false")) other.Open();
+        }
 
         [Fact]
         public void CopyToDropboxCopiesTheDatabaseFolderIntoTheDropboxRoot()
