@@ -72,8 +72,9 @@ namespace ZALRELIX.Tests
         static Task RestoreFrom(string typed)
         {
             var restore = Task.Factory.StartNew(iGARSANOR.Database.Restore, TaskCreationOptions.LongRunning);
-            string dialog = Xdo("search --sync --onlyvisible --name \"Select a database backup to Restore\"");
-            Assert.NotEqual("", dialog);
+            // xdotool's search can end with an X error, and no window, while windows come and go: it is asked again.
+            string dialog = "";
+            Assert.True(Eventually(() => (dialog = Xdo("search --sync --onlyvisible --name \"Select a database backup to Restore\"")) != ""));
             Xdo($"windowfocus --sync {dialog.Split('\n')[0]} type --delay 5 \"{typed}\"");
             Xdo("key Return");
             Assert.False(restore.Wait(3000), "Restore returned before its message box was answered");
