@@ -34,21 +34,21 @@ namespace ZALRELIX
         /// </summary>
         public static bool UpdateOwner(int id, Owner owner)
         {
-            Owner orderToEdit = DataBase.Owners.Single(u => u.Owner_ID == id);
+            Owner ownerToEdit = DataBase.Owners.Single(u => u.Owner_ID == id);
 
-            orderToEdit.Name = owner.Name;
+            ownerToEdit.Name = owner.Name;
 
-            orderToEdit.Surname = owner.Surname;
-            orderToEdit.Identity_Number = owner.Identity_Number;
-            orderToEdit.Email_Address = owner.Email_Address;
-            orderToEdit.Contact_Number_Cell = owner.Contact_Number_Cell;
-            orderToEdit.Contact_Number_Home = owner.Contact_Number_Home;
-            orderToEdit.Contact_Number_Work = owner.Contact_Number_Work;
+            ownerToEdit.Surname = owner.Surname;
+            ownerToEdit.Identity_Number = owner.Identity_Number;
+            ownerToEdit.Email_Address = owner.Email_Address;
+            ownerToEdit.Contact_Number_Cell = owner.Contact_Number_Cell;
+            ownerToEdit.Contact_Number_Home = owner.Contact_Number_Home;
+            ownerToEdit.Contact_Number_Work = owner.Contact_Number_Work;
 
-            orderToEdit.Street_Address = owner.Street_Address;
-            orderToEdit.Street_Code = owner.Street_Code;
-            orderToEdit.Postal_Address = owner.Postal_Address;
-            orderToEdit.Postal_Code = owner.Postal_Code;
+            ownerToEdit.Street_Address = owner.Street_Address;
+            ownerToEdit.Street_Code = owner.Street_Code;
+            ownerToEdit.Postal_Address = owner.Postal_Address;
+            ownerToEdit.Postal_Code = owner.Postal_Code;
 
             DataBase.SubmitChanges();
             return true;
@@ -61,10 +61,10 @@ namespace ZALRELIX
         /// </summary>
         public static bool DeleteOwner(int id)
         {
-            var orderToDelete = DataBase.Owners.Single(order => order.Owner_ID == id);
-            DataBase.Owners.DeleteOnSubmit(orderToDelete);
+            var ownerToDelete = DataBase.Owners.Single(owner => owner.Owner_ID == id);
+            DataBase.Owners.DeleteOnSubmit(ownerToDelete);
             try { DataBase.SubmitChanges(); }
-            catch { DataBase.Owners.InsertOnSubmit(orderToDelete); throw; }
+            catch { DataBase.Owners.InsertOnSubmit(ownerToDelete); throw; }
             return true;
         }
         
@@ -83,29 +83,29 @@ namespace ZALRELIX
         /// </summary>
         public static bool UpdateBoat(int id, Boat boat)
         {
-            Boat orderToEdit = DataBase.Boats.Single(u => u.Boat_ID == id);
+            Boat boatToEdit = DataBase.Boats.Single(u => u.Boat_ID == id);
 
-            orderToEdit.Survey_ID = boat.Survey_ID;
-            orderToEdit.Vessel_Type_ID = boat.Vessel_Type_ID;
-            orderToEdit.Hull_Type_ID = boat.Hull_Type_ID;
-            orderToEdit.Category_Type_ID = boat.Category_Type_ID;
-            orderToEdit.BoatManufacturer_ID = boat.BoatManufacturer_ID;
-            orderToEdit.Registration_Number_ID = boat.Registration_Number_ID;
-            orderToEdit.Verification_Token = boat.Verification_Token;
-            orderToEdit.Trade_Name = boat.Trade_Name;
+            boatToEdit.Survey_ID = boat.Survey_ID;
+            boatToEdit.Vessel_Type_ID = boat.Vessel_Type_ID;
+            boatToEdit.Hull_Type_ID = boat.Hull_Type_ID;
+            boatToEdit.Category_Type_ID = boat.Category_Type_ID;
+            boatToEdit.BoatManufacturer_ID = boat.BoatManufacturer_ID;
+            boatToEdit.Registration_Number_ID = boat.Registration_Number_ID;
+            boatToEdit.Verification_Token = boat.Verification_Token;
+            boatToEdit.Trade_Name = boat.Trade_Name;
             
-            orderToEdit.Hull_Colour = boat.Hull_Colour;
-            orderToEdit.Deck_Colour = boat.Deck_Colour;
-            orderToEdit.Structure_Colour = boat.Structure_Colour;
+            boatToEdit.Hull_Colour = boat.Hull_Colour;
+            boatToEdit.Deck_Colour = boat.Deck_Colour;
+            boatToEdit.Structure_Colour = boat.Structure_Colour;
 
-            orderToEdit.Max_Crew = boat.Max_Crew;
-            orderToEdit.Max_Crew_Inland = boat.Max_Crew_Inland;
-            orderToEdit.Max_Crew_Sea = boat.Max_Crew_Sea;
+            boatToEdit.Max_Crew = boat.Max_Crew;
+            boatToEdit.Max_Crew_Inland = boat.Max_Crew_Inland;
+            boatToEdit.Max_Crew_Sea = boat.Max_Crew_Sea;
 
-            orderToEdit.Buoyancy_ID = boat.Buoyancy_ID;
-            orderToEdit.Is_Active = boat.Is_Active;
-            orderToEdit.Start_Date = boat.Start_Date;
-            orderToEdit.End_Date = boat.End_Date;
+            boatToEdit.Buoyancy_ID = boat.Buoyancy_ID;
+            boatToEdit.Is_Active = boat.Is_Active;
+            boatToEdit.Start_Date = boat.Start_Date;
+            boatToEdit.End_Date = boat.End_Date;
 
             DataBase.SubmitChanges();
             return true;
@@ -113,10 +113,10 @@ namespace ZALRELIX
 
         public static bool DeleteBoat(int id)
         {
-            var orderToDelete = DataBase.Boats.Single(order => order.Boat_ID == id);
-            DataBase.Boats.DeleteOnSubmit(orderToDelete);
+            var boatToDelete = DataBase.Boats.Single(boat => boat.Boat_ID == id);
+            DataBase.Boats.DeleteOnSubmit(boatToDelete);
             try { DataBase.SubmitChanges(); }
-            catch { DataBase.Boats.InsertOnSubmit(orderToDelete); throw; }
+            catch { DataBase.Boats.InsertOnSubmit(boatToDelete); throw; }
             return true;
         }
 
@@ -135,10 +135,10 @@ namespace ZALRELIX
         /// </summary>
         public static bool UpdateAgency(int id, Agency agency)
         {
-            Agency orderToEdit = DataBase.Agencies.Single(u => u.Agency_ID == id);
+            Agency agencyToEdit = DataBase.Agencies.Single(u => u.Agency_ID == id);
 
-            orderToEdit.Code = agency.Code;
-            orderToEdit.Description = agency.Description;
+            agencyToEdit.Code = agency.Code;
+            agencyToEdit.Description = agency.Description;
 
             DataBase.SubmitChanges();
             return true;
@@ -146,10 +146,10 @@ namespace ZALRELIX
 
         public static bool DeleteAgency(int id)
         {
-            var orderToDelete = DataBase.Agencies.Single(order => order.Agency_ID == id);
-            DataBase.Agencies.DeleteOnSubmit(orderToDelete);
+            var agencyToDelete = DataBase.Agencies.Single(agency => agency.Agency_ID == id);
+            DataBase.Agencies.DeleteOnSubmit(agencyToDelete);
             try { DataBase.SubmitChanges(); }
-            catch { DataBase.Agencies.InsertOnSubmit(orderToDelete); throw; }
+            catch { DataBase.Agencies.InsertOnSubmit(agencyToDelete); throw; }
             return true;
         }
 
@@ -164,9 +164,9 @@ namespace ZALRELIX
 
         public static bool UpdateBoatManufacturer(int id, BoatManufacturer boatmanufacturer)
         {
-            BoatManufacturer orderToEdit = DataBase.BoatManufacturers.Single(u => u.BoatManufacturer_ID == id);
+            BoatManufacturer boatManufacturerToEdit = DataBase.BoatManufacturers.Single(u => u.BoatManufacturer_ID == id);
 
-            orderToEdit.Description = boatmanufacturer.Description;
+            boatManufacturerToEdit.Description = boatmanufacturer.Description;
 
             DataBase.SubmitChanges();
             return true;
@@ -174,10 +174,10 @@ namespace ZALRELIX
 
         public static bool DeleteBoatManufacturer(int id)
         {
-            var orderToDelete = DataBase.BoatManufacturers.Single(order => order.BoatManufacturer_ID == id);
-            DataBase.BoatManufacturers.DeleteOnSubmit(orderToDelete);
+            var boatManufacturerToDelete = DataBase.BoatManufacturers.Single(boatManufacturer => boatManufacturer.BoatManufacturer_ID == id);
+            DataBase.BoatManufacturers.DeleteOnSubmit(boatManufacturerToDelete);
             try { DataBase.SubmitChanges(); }
-            catch { DataBase.BoatManufacturers.InsertOnSubmit(orderToDelete); throw; }
+            catch { DataBase.BoatManufacturers.InsertOnSubmit(boatManufacturerToDelete); throw; }
             return true;
         }
 
@@ -192,10 +192,10 @@ namespace ZALRELIX
 
         public static bool UpdateCategoryType(int id, CategoryType categorytype)
         {
-            CategoryType orderToEdit = DataBase.CategoryTypes.Single(u => u.Category_Type_ID == id);
+            CategoryType categoryTypeToEdit = DataBase.CategoryTypes.Single(u => u.Category_Type_ID == id);
 
-            orderToEdit.Code = categorytype.Code;
-            orderToEdit.Description = categorytype.Description;
+            categoryTypeToEdit.Code = categorytype.Code;
+            categoryTypeToEdit.Description = categorytype.Description;
 
             DataBase.SubmitChanges();
             return true;
@@ -203,10 +203,10 @@ namespace ZALRELIX
 
         public static bool DeleteCategoryType(int id)
         {
-            var orderToDelete = DataBase.CategoryTypes.Single(order => order.Category_Type_ID == id);
-            DataBase.CategoryTypes.DeleteOnSubmit(orderToDelete);
+            var categoryTypeToDelete = DataBase.CategoryTypes.Single(categoryType => categoryType.Category_Type_ID == id);
+            DataBase.CategoryTypes.DeleteOnSubmit(categoryTypeToDelete);
             try { DataBase.SubmitChanges(); }
-            catch { DataBase.CategoryTypes.InsertOnSubmit(orderToDelete); throw; }
+            catch { DataBase.CategoryTypes.InsertOnSubmit(categoryTypeToDelete); throw; }
             return true;
         }
 
@@ -221,16 +221,16 @@ namespace ZALRELIX
 
         public static bool UpdateEmployee(int id, Employee employee)
         {
-            Employee orderToEdit = DataBase.Employees.Single(u => u.Employee_ID == id);
+            Employee employeeToEdit = DataBase.Employees.Single(u => u.Employee_ID == id);
             
-            orderToEdit.Name = employee.Name;
-            orderToEdit.Surname = employee.Surname;
-            orderToEdit.Email_Address = employee.Email_Address;
-            orderToEdit.Contact_Number_Cell = employee.Contact_Number_Cell;
-            orderToEdit.Contact_Number_Home = employee.Contact_Number_Home;
-            orderToEdit.Contact_Number_Work = employee.Contact_Number_Work;
-            orderToEdit.Start_Date = employee.Start_Date;
-            orderToEdit.End_Date = employee.End_Date;
+            employeeToEdit.Name = employee.Name;
+            employeeToEdit.Surname = employee.Surname;
+            employeeToEdit.Email_Address = employee.Email_Address;
+            employeeToEdit.Contact_Number_Cell = employee.Contact_Number_Cell;
+            employeeToEdit.Contact_Number_Home = employee.Contact_Number_Home;
+            employeeToEdit.Contact_Number_Work = employee.Contact_Number_Work;
+            employeeToEdit.Start_Date = employee.Start_Date;
+            employeeToEdit.End_Date = employee.End_Date;
             
 
             DataBase.SubmitChanges();
@@ -239,10 +239,10 @@ namespace ZALRELIX
 
         public static bool DeleteEmployee(int id)
         {
-            var orderToDelete = DataBase.Employees.Single(order => order.Employee_ID == id);
-            DataBase.Employees.DeleteOnSubmit(orderToDelete);
+            var employeeToDelete = DataBase.Employees.Single(employee => employee.Employee_ID == id);
+            DataBase.Employees.DeleteOnSubmit(employeeToDelete);
             try { DataBase.SubmitChanges(); }
-            catch { DataBase.Employees.InsertOnSubmit(orderToDelete); throw; }
+            catch { DataBase.Employees.InsertOnSubmit(employeeToDelete); throw; }
             return true;
         }
 
@@ -257,16 +257,16 @@ namespace ZALRELIX
 
         public static bool UpdateExaminor(int id, Examinor examinor)
         {
-            Examinor orderToEdit = DataBase.Examinors.Single(u => u.Examinor_ID == id);
+            Examinor examinorToEdit = DataBase.Examinors.Single(u => u.Examinor_ID == id);
            
-            orderToEdit.Name = examinor.Name;
-            orderToEdit.Surname = examinor.Surname;
-            orderToEdit.Email_Address = examinor.Email_Address;
-            orderToEdit.Contact_Number_Cell = examinor.Contact_Number_Cell;
-            orderToEdit.Contact_Number_Home = examinor.Contact_Number_Home;
-            orderToEdit.Contact_Number_Work = examinor.Contact_Number_Work;
-            orderToEdit.Start_Date = examinor.Start_Date;
-            orderToEdit.End_Date = examinor.End_Date;
+            examinorToEdit.Name = examinor.Name;
+            examinorToEdit.Surname = examinor.Surname;
+            examinorToEdit.Email_Address = examinor.Email_Address;
+            examinorToEdit.Contact_Number_Cell = examinor.Contact_Number_Cell;
+            examinorToEdit.Contact_Number_Home = examinor.Contact_Number_Home;
+            examinorToEdit.Contact_Number_Work = examinor.Contact_Number_Work;
+            examinorToEdit.Start_Date = examinor.Start_Date;
+            examinorToEdit.End_Date = examinor.End_Date;
             
 
             DataBase.SubmitChanges();
@@ -275,10 +275,10 @@ namespace ZALRELIX
 
         public static bool DeleteExaminor(int id)
         {
-            var orderToDelete = DataBase.Examinors.Single(order => order.Examinor_ID == id);
-            DataBase.Examinors.DeleteOnSubmit(orderToDelete);
+            var examinorToDelete = DataBase.Examinors.Single(examinor => examinor.Examinor_ID == id);
+            DataBase.Examinors.DeleteOnSubmit(examinorToDelete);
             try { DataBase.SubmitChanges(); }
-            catch { DataBase.Examinors.InsertOnSubmit(orderToDelete); throw; }
+            catch { DataBase.Examinors.InsertOnSubmit(examinorToDelete); throw; }
             return true;
         }
         
