@@ -113,20 +113,19 @@ public class iGARSANOR
             {
                 // localOrServer already ends in a backslash, so this gives a doubled separator
                 // such as E:\\Users\.
-                string LocalAppData = (localOrServer + @"\Users\");
-                string jsonpath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"Dropbox\host.db");
+                string usersFolder = localOrServer + @"\Users\";
+                string hostDbPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"Dropbox\host.db");
                 string dbPath = "";
                 try
                 {
-                    if (!File.Exists(jsonpath))
+                    if (!File.Exists(hostDbPath))
                     {
-                        // When no match is found, test[0] throws, and the catch returns the empty
-                        // string.
-                        List<string> test = getFiles(LocalAppData, "Dropbox");
-                        return dbPath = test[0].ToString();
+                        // When no match is found, dropboxFolders[0] throws, and the catch returns
+                        // the empty string.
+                        List<string> dropboxFolders = getFiles(usersFolder, "Dropbox");
+                        return dropboxFolders[0];
                     }
-                    string info = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"Dropbox\host.db");
-                    string[] contents = File.ReadAllLines(info);
+                    string[] contents = File.ReadAllLines(hostDbPath);
 
 
                     // The second line of host.db is read as Base64-encoded UTF-8 text holding the
@@ -168,14 +167,14 @@ public class iGARSANOR
     {
         public static bool networkAvailable
         {
-            get { return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable() ? true : false; }
+            get { return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable(); }
         }
 
         /// <summary>
         /// This only tests that the root folder exists; the subfolders are handled by
         /// foldersAvailable.
         /// </summary>
-        public static bool networkShareAvailable { get { return Directory.Exists(Folder.garsanorFolder) ? true : false; } }
+        public static bool networkShareAvailable { get { return Directory.Exists(Folder.garsanorFolder); } }
 
         /// <summary>
         /// Only a SqlException counts as unavailable. Other exceptions from Open, such as an
@@ -259,7 +258,7 @@ public class iGARSANOR
                     string bkPath = Folder.databaseFolder;
 
                     SqlConnectionStringBuilder connectionStringBuilder = new SqlConnectionStringBuilder(SqlConnStr);
-                    string myPath = string.Format(@"{0}{1}-{2}.bak", bkPath, connectionStringBuilder.InitialCatalog, DateTime.Now.ToString("yyyy-MM-dd"));
+                    string backupPath = string.Format(@"{0}{1}-{2}.bak", bkPath, connectionStringBuilder.InitialCatalog, DateTime.Now.ToString("yyyy-MM-dd"));
 
                     using (var connection = new SqlConnection(connectionStringBuilder.ConnectionString))
                     {
@@ -269,7 +268,7 @@ public class iGARSANOR
                         using (var command = new SqlCommand(query, connection))
                         {
                             command.Parameters.AddWithValue("@database", connectionStringBuilder.InitialCatalog);
-                            command.Parameters.AddWithValue("@path", myPath);
+                            command.Parameters.AddWithValue("@path", backupPath);
                             connection.Open();
                             command.ExecuteNonQuery();
                         }
@@ -348,7 +347,7 @@ public class iGARSANOR
         /// <summary>
         /// Copies every top-level file in databaseFolder into the Dropbox GARSANOR folder,
         /// overwriting files of the same name. Subfolders are not copied. GetDirectories throws if
-        /// databaseFolder is missing, before the Exists check is reached. Any failure is rethrown
+        /// databaseFolder is missing, before the Dropbox folder is created. Any failure is rethrown
         /// as a generic Exception, and the inner cause is lost.
         /// </summary>
         public static void copyToDropbox()
@@ -363,8 +362,6 @@ public class iGARSANOR
                     var dirInfo = new DirectoryInfo(bkPath);
 
                     var dirs = dirInfo.GetDirectories();
-
-                    var dirExists = dirInfo.Exists;
 
                     if (!Directory.Exists(path))
                         Directory.CreateDirectory(path);
