@@ -72,9 +72,12 @@ namespace ZALRELIX.Tests
         static Task RestoreFrom(string typed)
         {
             var restore = Task.Factory.StartNew(iGARSANOR.Database.Restore, TaskCreationOptions.LongRunning);
-            // xdotool's search can end with an X error, and no window, while windows come and go: it is asked again.
-            string dialog = "";
-            Assert.True(Eventually(() => (dialog = Xdo("search --sync --onlyvisible --name \"Select a database backup to Restore\"")) != ""));
+            // xdotool's search was once seen to come back at once with no window: it is asked again, for 30 s in all.
+            string dialog;
+            var waited = Stopwatch.StartNew();
+            do dialog = Xdo("search --sync --onlyvisible --name \"Select a database backup to Restore\"");
+            while (dialog == "" && waited.Elapsed.TotalSeconds < 30);
+            Assert.NotEqual("", dialog);
             Xdo($"windowfocus --sync {dialog.Split('\n')[0]} type --delay 5 \"{typed}\"");
             Xdo("key Return");
             Assert.False(restore.Wait(3000), "Restore returned before its message box was answered");
